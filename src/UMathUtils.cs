@@ -189,7 +189,7 @@ namespace QuateRia
 		public static ushort ConvertIntToUshort(int IntValue)
 		{
 			bool neg = false;
-			int intmask = 0xefff;
+			int intmask = 0x7fff;
 			ushort sum = 0;
 
 			if ((IntValue & 0x80000000) > 0)
