@@ -126,10 +126,9 @@ namespace QuateRia
 			}
 			else
 			{
-				// Convert a negative value
+				// Convert a value with the top bit set: its bytes are taken as they stand
 				msb = Convert.ToUInt16(Math.Abs(IntValue));
-				msb1 = Convert.ToUInt16(msb ^ 0xffff);
-				msbn1 = Convert.ToUInt16(msb1 + 1);
+				msbn1 = msb;
 				bytArr[0] = Convert.ToByte(msbn1 & 0x00ff);
 				msb1 = Convert.ToUInt16((msbn1 & 0xff00) / 256);
 				bytArr[1] = Convert.ToByte(msb1);
@@ -150,7 +149,7 @@ namespace QuateRia
 			bool neg = false;
 
 			// The method reads Bytes[1] before anything else, so an array with fewer than two
-			// elements throws here. Bit 7 of the high byte is treated as the sign.
+			// elements throws here. Bit 7 of the high byte picks the branch below.
 			if ((Bytes[1] & 0x80) > 0)
 				neg = true;
 
@@ -170,13 +169,11 @@ namespace QuateRia
 			}
 			else
 			{
-				// Convert a negative value
+				// Convert a value with the top bit set: high byte times 256 plus the low byte
 				msb = Convert.ToUInt16(msb | Bytes[0]);
 				msb1 = Convert.ToUInt16(msb1 | Bytes[1]);
 				msb1 = Convert.ToUInt16(msb1 * 256);
 				msb = Convert.ToUInt16(msb | msb1);
-				msb = Convert.ToUInt16(msb - 1);
-				msb = Convert.ToUInt16(msb ^ 0xffff);
 				return msb;
 			}
 		}

@@ -30,6 +30,7 @@ namespace QuateRia.Tests
 		public void UshortToBytes()
 		{
 			Assert.Equal(new byte[] { 0x34, 0x12 }, UMathUtils.ConvertUshortToBytes(0x1234));
+			Assert.Equal(new byte[] { 0xFE, 0xFF }, UMathUtils.ConvertUshortToBytes(0xFFFE));
 		}
 
 		/// <summary>
@@ -39,6 +40,7 @@ namespace QuateRia.Tests
 		public void BytesToUshort()
 		{
 			Assert.Equal((ushort)0x1234, UMathUtils.ConvertBytesToUshort(new byte[] { 0x34, 0x12 }));
+			Assert.Equal((ushort)0xFFFE, UMathUtils.ConvertBytesToUshort(new byte[] { 0xFE, 0xFF }));
 		}
 
 		/// <summary>
