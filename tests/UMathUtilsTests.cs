@@ -6,7 +6,7 @@ namespace QuateRia.Tests
 	public class UMathUtilsTests
 	{
 		/// <summary>
-		/// Job 1: a signed byte to an int
+		/// A signed byte to an int
 		/// </summary>
 		[Fact]
 		public void SignedByteToInt32()
@@ -15,7 +15,7 @@ namespace QuateRia.Tests
 		}
 
 		/// <summary>
-		/// Job 2: an int from -128 to 127 to a signed byte
+		/// An int from -128 to 127 to a signed byte
 		/// </summary>
 		[Fact]
 		public void Int32ToSignedByte()
@@ -24,7 +24,7 @@ namespace QuateRia.Tests
 		}
 
 		/// <summary>
-		/// Job 3: a ushort to its two bytes, low byte first
+		/// A ushort to its two bytes, low byte first
 		/// </summary>
 		[Fact]
 		public void UshortToBytes()
@@ -34,7 +34,7 @@ namespace QuateRia.Tests
 		}
 
 		/// <summary>
-		/// Job 4: two bytes back to a ushort
+		/// Two bytes back to a ushort
 		/// </summary>
 		[Fact]
 		public void BytesToUshort()
@@ -44,7 +44,7 @@ namespace QuateRia.Tests
 		}
 
 		/// <summary>
-		/// Job 5: an int to a ushort, keeping bit 12 and setting the sign bit for a negative value
+		/// An int to a ushort, keeping bit 12 and setting the sign bit for a negative value
 		/// </summary>
 		[Fact]
 		public void IntToUshort()
@@ -54,7 +54,7 @@ namespace QuateRia.Tests
 		}
 
 		/// <summary>
-		/// Job 6: a ushort to an int
+		/// A ushort to an int
 		/// </summary>
 		[Fact]
 		public void UshortToInt()
