@@ -98,9 +98,7 @@ namespace QuateRia
 		public static byte[] ConvertUshortToBytes(ushort IntValue)
 		{
 			byte[] bytArr = new byte[2];
-			UInt16 msb;
 			UInt16 msb1 = 0;
-			UInt16 msbn1 = 0;
 			bool neg = false;
 
 			// we want to know if we're (-)
@@ -127,10 +125,8 @@ namespace QuateRia
 			else
 			{
 				// Convert a value with the top bit set: its bytes are taken as they stand
-				msb = Convert.ToUInt16(Math.Abs(IntValue));
-				msbn1 = msb;
-				bytArr[0] = Convert.ToByte(msbn1 & 0x00ff);
-				msb1 = Convert.ToUInt16((msbn1 & 0xff00) / 256);
+				bytArr[0] = Convert.ToByte(IntValue & 0x00ff);
+				msb1 = Convert.ToUInt16((IntValue & 0xff00) / 256);
 				bytArr[1] = Convert.ToByte(msb1);
 				return bytArr;
 			}
