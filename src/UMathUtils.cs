@@ -101,7 +101,7 @@ namespace QuateRia
 			UInt16 msb1 = 0;
 			bool neg = false;
 
-			// we want to know if we're (-)
+			// the top bit picks the branch below
 			if ((IntValue & 0x8000) > 0)
 				neg = true;
 
