@@ -37,8 +37,8 @@ namespace QuateRia
 				// Subtracting one and then inverting all eight bits gives the magnitude. For 0xFE:
 				// 254 - 1 = 253, 253 ^ 255 = 2, so the result is -2. For 0x80 the magnitude is
 				// 128, so the result is -128.
-				Int32 rpos2 = Convert.ToInt32(bneg1 ^ byteinv);// xor it for the negative value
-				rneg = Convert.ToInt32(rpos2 * -1); // negative time
+				Int32 rpos2 = bneg1 ^ byteinv;// xor it for the negative value
+				rneg = rpos2 * -1; // negative time
 				return rneg;
 			}
 
